@@ -28,8 +28,7 @@ public class LibSplinkAdScript : MonoBehaviour {
 		try
 		{
 			// The Android class must exist in the build; on any other platform or if it is
-			// missing, construction throws, the empty catch swallows it, and no button gets a
-			// listener.
+			// missing, construction throws, the catch logs it, and no button gets a listener.
 			objU2A = new AndroidJavaObject("com.garvivex.unitysdk.Unity2Android");
 			// Listeners are wired only when initAD returns true, so every click handler can assume
 			// objU2A is non-null; calling a handler from elsewhere before a successful init would
@@ -69,8 +68,9 @@ public class LibSplinkAdScript : MonoBehaviour {
 			}
 			
 		}
-		catch (System.Exception)
+		catch (System.Exception exception)
 		{
+			Debug.LogException(exception);
 		}
 	}
 	

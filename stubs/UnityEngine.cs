@@ -52,6 +52,17 @@ namespace UnityEngine
 	}
 
 	/// <summary>
+	/// Stands in for Unity's console: a logged exception goes to standard error.
+	/// </summary>
+	public static class Debug
+	{
+		public static void LogException(Exception exception)
+		{
+			Console.Error.WriteLine(exception);
+		}
+	}
+
+	/// <summary>
 	/// Stands in for Unity's bridge to Java: the Java class is the stand-in in stubs/ of the same
 	/// full name; where there is none, the constructor throws, as on a platform without it.
 	/// </summary>
